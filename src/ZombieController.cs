@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class ZombieController : MonoBehaviour {
+
+	public GameObject explosionEffect;
+	public static int score;
+
+	// Use this for initialization
+	void Start () {
+		// Shared by every zombie; each one resets it to zero when it starts.
+		score = 0;
+	}
+
+	// Update is called once per frame
+	void Update () {
+	}
+
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Player") {
+			Instantiate(explosionEffect, transform.position, transform.rotation);
+			Destroy(gameObject, 0.5f);
+
+			score += 1;
+		}
+	}
+}
