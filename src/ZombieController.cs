@@ -4,6 +4,7 @@ public class ZombieController : MonoBehaviour {
 
 	public GameObject explosionEffect;
 	public static int score;
+	private bool caught;
 
 	// Use this for initialization
 	void Start () {
@@ -17,7 +18,8 @@ public class ZombieController : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other)
 	{
-		if (other.gameObject.tag == "Player") {
+		if (other.gameObject.tag == "Player" && !caught) {
+			caught = true;
 			Instantiate(explosionEffect, transform.position, transform.rotation);
 			Destroy(gameObject, 0.5f);
 

@@ -16,7 +16,7 @@ while (Console.ReadLine() is string line) {
 	}
 	Send("Update");
 	Send("OnGUI");
-	Time.time++;
+	Time.time += .25f;
 	GameObject.live.RemoveAll(o => o.destroyAt <= Time.time);
 	if (Application.next is int level)
 		Load(level);
@@ -52,15 +52,13 @@ namespace UnityEngine {
 	public class Collider : Component {}
 	public class GUIText : Component { public string text; }
 	public class GUIStyle {}
-	public struct Vector3 {}
-	public struct Quaternion {}
-	public class Transform { public Vector3 position; public Quaternion rotation; }
+	public class Transform { public object position, rotation; }
 	public record Rect(float x, float y, float width, float height);
 	public record WaitForSeconds(float seconds);
 
 	public class MonoBehaviour : Component {
 		public Transform transform = new();
-		public static void Instantiate (GameObject original, Vector3 position, Quaternion rotation) => GameObject.live.Add(new(original.name));
+		public static void Instantiate (GameObject original, object position, object rotation) => GameObject.live.Add(new(original.name));
 		public static void Destroy (GameObject obj, float t) => obj.destroyAt = Time.time + t;
 	}
 
